@@ -639,6 +639,7 @@ namespace HTML_Editor {
         private void Pad_FormClosing(object sender, FormClosingEventArgs e) {
             MsgBoxResult result = Interaction.MsgBox("LANDENEX HTML Pad will now Close, Any unsaved work will be lost. Would you like to Contiue?", MsgBoxStyle.YesNoCancel, null);
             if (result == MsgBoxResult.Yes) {
+                FormClosing -= new FormClosingEventHandler(Pad_FormClosing!);
                 Application.Exit();
             } else {
                 e.Cancel = true;
@@ -653,9 +654,9 @@ namespace HTML_Editor {
             if (string.IsNullOrEmpty(view)) {
                 TabPage1.Show();
             } else if (view == "pad") {
-                TabPage2.Show();
+                ((TabControl)TabPage2.Parent).SelectedTab = TabPage2;
             } else if (view == "browser") {
-                TabPage3.Show();
+                ((TabControl)TabPage3.Parent).SelectedTab = TabPage3;
             } else {
                 TabPage1.Show();
             }
