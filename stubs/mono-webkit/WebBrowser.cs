@@ -3,12 +3,12 @@
 // keeps the address last gone to and the HTML last written, and hands them back; every other member of
 // Mono.WebBrowser's IWebBrowser and DOM interfaces answers with nothing, a default value or the proxy itself.
 using System;
-using System.Runtime.Remoting.Services;
 using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Activation;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Runtime.Remoting.Services;
 
 namespace Mono.WebKit {
     [Host]
@@ -40,7 +40,7 @@ namespace Mono.WebKit {
             IMethodCallMessage call = (IMethodCallMessage)msg;
             Type type = ((MethodInfo)call.MethodBase).ReturnType;
             object? result = call.MethodName switch {
-                "Go" => address = call.GetArg(0) as string is { Length: > 0 } url ? url : "about:blank",
+                "Go" => address = call.GetArg(0) is string { Length: > 0 } url ? url : "about:blank",
                 "get_Url" => address,
                 "set_OuterHTML" => html = (string)call.GetArg(0),
                 "get_OuterHTML" => html,
