@@ -11,12 +11,15 @@ using Xunit;
 namespace HTML_Editor.Tests {
     // Runs the Pad as Program does and answers the modal dialogs that it opens, as a user would.
     internal static class Ui {
-        internal static readonly string Home = Path.Combine(Path.GetTempPath(), "html-pad-tests-" + Guid.NewGuid().ToString("N"));
+        internal static readonly string Home = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "home");
         internal static readonly List<string> Prompts = new();
         private static readonly Queue<string> answers = new();
         private static Form? answered;
 
         static Ui() {
+            if (Directory.Exists(Home)) {
+                Directory.Delete(Home, true);
+            }
             // Mono reads these for the settings' folder and for SpecialFolder.Desktop: the tests keep away from the user's own.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Home, "data"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
