@@ -106,13 +106,11 @@ namespace HTML_Editor.Tests {
 
         [Fact]
         public void Closing_asks_once_and_Yes_ends_the_program() {
-            Pad? closed = null;
             Ui.Run(pad => {
                 Ui.Answer("Yes");
                 pad.Close();
-                closed = pad;
+                Assert.True(pad.IsDisposed);
             });
-            Assert.True(closed!.IsDisposed);
             Assert.Single(Ui.Prompts);
         }
 
