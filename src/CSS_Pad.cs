@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 
 namespace HTML_Editor {
     public class CSS_Pad : Form {
@@ -69,25 +70,27 @@ namespace HTML_Editor {
 
         private void Button1_Click(object sender, EventArgs e) {
             try {
-                SaveFileDialog dialog = new();
+                using SaveFileDialog dialog = new();
                 dialog.Title = "Save";
                 dialog.Filter = "CSS Document (*.css)|*.css|All files (*.*)|*.*";
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     RichTextBox1.SaveFile(dialog.FileName, RichTextBoxStreamType.PlainText);
                 }
-            } catch (Exception) {
+            } catch (Exception ex) {
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
             }
         }
 
         private void Button2_Click(object sender, EventArgs e) {
             try {
-                OpenFileDialog dialog = new();
+                using OpenFileDialog dialog = new();
                 dialog.Title = "Open";
                 dialog.Filter = "CSS Document (*.css)|*.css|All files (*.*)|*.*";
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     RichTextBox1.LoadFile(dialog.FileName, RichTextBoxStreamType.PlainText);
                 }
-            } catch (Exception) {
+            } catch (Exception ex) {
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
             }
         }
     }

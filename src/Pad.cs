@@ -649,7 +649,7 @@ namespace HTML_Editor {
         private void Pad_Load(object sender, EventArgs e) {
             RichTextBox2.Text = RichTextBox1.Text;
             WebBrowser2.Url = WebBrowser1.Url;
-            WebBrowser2.Navigate(RichTextBox1.Text);
+            WebBrowser2.DocumentText = RichTextBox1.Text;
             string view = My.MySettingsProperty.Settings.view;
             if (string.IsNullOrEmpty(view)) {
                 TabPage1.Show();
@@ -685,25 +685,27 @@ namespace HTML_Editor {
 
         private void Button2_Click(object sender, EventArgs e) {
             try {
-                SaveFileDialog dialog = new();
+                using SaveFileDialog dialog = new();
                 dialog.Title = "Save";
                 dialog.Filter = "HTML Document (*.html)|*.html |All files (*.*)|*.*";
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     RichTextBox1.SaveFile(dialog.FileName, RichTextBoxStreamType.PlainText);
                 }
-            } catch (Exception) {
+            } catch (Exception ex) {
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
             }
         }
 
         private void Button3_Click(object sender, EventArgs e) {
             try {
-                OpenFileDialog dialog = new();
+                using OpenFileDialog dialog = new();
                 dialog.Title = "Open";
                 dialog.Filter = "HTML Document (*.html)|*.html |All files (*.*)|*.*";
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     RichTextBox2.LoadFile(dialog.FileName, RichTextBoxStreamType.PlainText);
                 }
-            } catch (Exception) {
+            } catch (Exception ex) {
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
             }
         }
 

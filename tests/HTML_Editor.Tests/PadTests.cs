@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -49,8 +50,10 @@ namespace HTML_Editor.Tests {
         }
 
         [Fact]
-        public void Save_writes_the_editor_to_the_chosen_file_and_Cancel_writes_nothing() {
+        public void Save_writes_the_editor_to_the_chosen_file_Cancel_writes_nothing_and_a_locked_file_is_reported() {
             string file = Path.Combine(Ui.Home, "saved.html");
+            string locked = Path.Combine(Ui.Home, "locked.html");
+            File.WriteAllText(locked, "");
             Ui.Run(pad => {
                 pad.RichTextBox1.Text = "<p>saved</p>";
                 Ui.Answer("Cancel");
@@ -58,6 +61,11 @@ namespace HTML_Editor.Tests {
                 Assert.False(File.Exists(file));
                 Ui.Answer(file);
                 pad.Button2.PerformClick();
+                using (File.Open(locked, FileMode.Open, FileAccess.Read, FileShare.None)) {
+                    Ui.Answer(locked, "OK");
+                    pad.Button2.PerformClick();
+                }
+                Assert.Equal("Sharing violation on path " + locked, Ui.Prompts.Last());
             });
             Assert.Equal("<p>saved</p>", File.ReadAllText(file));
         }

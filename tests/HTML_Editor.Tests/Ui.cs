@@ -81,7 +81,8 @@ namespace HTML_Editor.Tests {
                 dialog.Close();
             } else if (Path.IsPathRooted(answers.Peek())) {
                 dialog.ActiveControl.Text = answers.Dequeue();
-                ((IButtonControl)dialog.AcceptButton).PerformClick();
+                // Clicked after this tick, so that the timer answers a prompt that the click brings up.
+                dialog.BeginInvoke(new Action(((IButtonControl)dialog.AcceptButton).PerformClick));
             } else {
                 string button = answers.Dequeue();
                 dialog.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
