@@ -59,7 +59,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(RichTextBox1_TextChanged!);
+                EventHandler value1 = new(RichTextBox1_TextChanged);
                 if (_RichTextBox1 is not null) {
                     _RichTextBox1.TextChanged -= value1;
                 }
@@ -79,7 +79,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                WebBrowserDocumentCompletedEventHandler value1 = new(WebBrowser1_DocumentCompleted!);
+                WebBrowserDocumentCompletedEventHandler value1 = new(WebBrowser1_DocumentCompleted);
                 if (_WebBrowser1 is not null) {
                     _WebBrowser1.DocumentCompleted -= value1;
                 }
@@ -126,7 +126,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(RichTextBox2_TextChanged!);
+                EventHandler value1 = new(RichTextBox2_TextChanged);
                 if (_RichTextBox2 is not null) {
                     _RichTextBox2.TextChanged -= value1;
                 }
@@ -146,7 +146,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button1_Click!);
+                EventHandler value1 = new(Button1_Click);
                 if (_Button1 is not null) {
                     _Button1.Click -= value1;
                 }
@@ -166,7 +166,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                CancelEventHandler value1 = new(SaveFileDialog1_FileOk!);
+                CancelEventHandler value1 = new(SaveFileDialog1_FileOk);
                 if (_SaveFileDialog1 is not null) {
                     _SaveFileDialog1.FileOk -= value1;
                 }
@@ -194,7 +194,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button2_Click!);
+                EventHandler value1 = new(Button2_Click);
                 if (_Button2 is not null) {
                     _Button2.Click -= value1;
                 }
@@ -213,7 +213,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button3_Click!);
+                EventHandler value1 = new(Button3_Click);
                 if (_Button3 is not null) {
                     _Button3.Click -= value1;
                 }
@@ -232,7 +232,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button4_Click!);
+                EventHandler value1 = new(Button4_Click);
                 if (_Button4 is not null) {
                     _Button4.Click -= value1;
                 }
@@ -251,7 +251,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button5_Click!);
+                EventHandler value1 = new(Button5_Click);
                 if (_Button5 is not null) {
                     _Button5.Click -= value1;
                 }
@@ -270,7 +270,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button6_Click!);
+                EventHandler value1 = new(Button6_Click);
                 if (_Button6 is not null) {
                     _Button6.Click -= value1;
                 }
@@ -289,7 +289,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button7_Click!);
+                EventHandler value1 = new(Button7_Click);
                 if (_Button7 is not null) {
                     _Button7.Click -= value1;
                 }
@@ -308,7 +308,7 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Label4_Click!);
+                EventHandler value1 = new(Label4_Click);
                 if (_Label4 is not null) {
                     _Label4.Click -= value1;
                 }
@@ -322,8 +322,8 @@ namespace HTML_Editor {
 
         [DebuggerNonUserCode()]
         public Pad() {
-            FormClosing += new FormClosingEventHandler(Pad_FormClosing!);
-            Load += new EventHandler(Pad_Load!);
+            FormClosing += new FormClosingEventHandler(Pad_FormClosing);
+            Load += new EventHandler(Pad_Load);
             InitializeComponent();
         }
 
@@ -639,7 +639,7 @@ namespace HTML_Editor {
         private void Pad_FormClosing(object sender, FormClosingEventArgs e) {
             MsgBoxResult result = Interaction.MsgBox("LANDENEX HTML Pad will now Close, Any unsaved work will be lost. Would you like to Contiue?", MsgBoxStyle.YesNoCancel, null);
             if (result == MsgBoxResult.Yes) {
-                FormClosing -= new FormClosingEventHandler(Pad_FormClosing!);
+                FormClosing -= new FormClosingEventHandler(Pad_FormClosing);
                 Application.Exit();
             } else {
                 e.Cancel = true;
