@@ -59,14 +59,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(RichTextBox1_TextChanged);
+                EventHandler handler = new(RichTextBox1_TextChanged);
                 if (_RichTextBox1 is not null) {
-                    _RichTextBox1.TextChanged -= value1;
+                    _RichTextBox1.TextChanged -= handler;
                 }
 
                 _RichTextBox1 = value;
                 if (_RichTextBox1 is not null) {
-                    _RichTextBox1.TextChanged += value1;
+                    _RichTextBox1.TextChanged += handler;
                 }
             }
         }
@@ -79,14 +79,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                WebBrowserDocumentCompletedEventHandler value1 = new(WebBrowser1_DocumentCompleted);
+                WebBrowserDocumentCompletedEventHandler handler = new(WebBrowser1_DocumentCompleted);
                 if (_WebBrowser1 is not null) {
-                    _WebBrowser1.DocumentCompleted -= value1;
+                    _WebBrowser1.DocumentCompleted -= handler;
                 }
 
                 _WebBrowser1 = value;
                 if (_WebBrowser1 is not null) {
-                    _WebBrowser1.DocumentCompleted += value1;
+                    _WebBrowser1.DocumentCompleted += handler;
                 }
             }
         }
@@ -126,14 +126,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(RichTextBox2_TextChanged);
+                EventHandler handler = new(RichTextBox2_TextChanged);
                 if (_RichTextBox2 is not null) {
-                    _RichTextBox2.TextChanged -= value1;
+                    _RichTextBox2.TextChanged -= handler;
                 }
 
                 _RichTextBox2 = value;
                 if (_RichTextBox2 is not null) {
-                    _RichTextBox2.TextChanged += value1;
+                    _RichTextBox2.TextChanged += handler;
                 }
             }
         }
@@ -146,14 +146,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button1_Click);
+                EventHandler handler = new(Button1_Click);
                 if (_Button1 is not null) {
-                    _Button1.Click -= value1;
+                    _Button1.Click -= handler;
                 }
 
                 _Button1 = value;
                 if (_Button1 is not null) {
-                    _Button1.Click += value1;
+                    _Button1.Click += handler;
                 }
             }
         }
@@ -166,14 +166,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                CancelEventHandler value1 = new(SaveFileDialog1_FileOk);
+                CancelEventHandler handler = new(SaveFileDialog1_FileOk);
                 if (_SaveFileDialog1 is not null) {
-                    _SaveFileDialog1.FileOk -= value1;
+                    _SaveFileDialog1.FileOk -= handler;
                 }
 
                 _SaveFileDialog1 = value;
                 if (_SaveFileDialog1 is not null) {
-                    _SaveFileDialog1.FileOk += value1;
+                    _SaveFileDialog1.FileOk += handler;
                 }
             }
         }
@@ -194,14 +194,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button2_Click);
+                EventHandler handler = new(Button2_Click);
                 if (_Button2 is not null) {
-                    _Button2.Click -= value1;
+                    _Button2.Click -= handler;
                 }
 
                 _Button2 = value;
                 if (_Button2 is not null) {
-                    _Button2.Click += value1;
+                    _Button2.Click += handler;
                 }
             }
         }
@@ -213,14 +213,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button3_Click);
+                EventHandler handler = new(Button3_Click);
                 if (_Button3 is not null) {
-                    _Button3.Click -= value1;
+                    _Button3.Click -= handler;
                 }
 
                 _Button3 = value;
                 if (_Button3 is not null) {
-                    _Button3.Click += value1;
+                    _Button3.Click += handler;
                 }
             }
         }
@@ -232,14 +232,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button4_Click);
+                EventHandler handler = new(Button4_Click);
                 if (_Button4 is not null) {
-                    _Button4.Click -= value1;
+                    _Button4.Click -= handler;
                 }
 
                 _Button4 = value;
                 if (_Button4 is not null) {
-                    _Button4.Click += value1;
+                    _Button4.Click += handler;
                 }
             }
         }
@@ -251,14 +251,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button5_Click);
+                EventHandler handler = new(Button5_Click);
                 if (_Button5 is not null) {
-                    _Button5.Click -= value1;
+                    _Button5.Click -= handler;
                 }
 
                 _Button5 = value;
                 if (_Button5 is not null) {
-                    _Button5.Click += value1;
+                    _Button5.Click += handler;
                 }
             }
         }
@@ -270,14 +270,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button6_Click);
+                EventHandler handler = new(Button6_Click);
                 if (_Button6 is not null) {
-                    _Button6.Click -= value1;
+                    _Button6.Click -= handler;
                 }
 
                 _Button6 = value;
                 if (_Button6 is not null) {
-                    _Button6.Click += value1;
+                    _Button6.Click += handler;
                 }
             }
         }
@@ -289,14 +289,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Button7_Click);
+                EventHandler handler = new(Button7_Click);
                 if (_Button7 is not null) {
-                    _Button7.Click -= value1;
+                    _Button7.Click -= handler;
                 }
 
                 _Button7 = value;
                 if (_Button7 is not null) {
-                    _Button7.Click += value1;
+                    _Button7.Click += handler;
                 }
             }
         }
@@ -308,14 +308,14 @@ namespace HTML_Editor {
             [MethodImpl(MethodImplOptions.Synchronized)]
             [DebuggerNonUserCode()]
             set {
-                EventHandler value1 = new(Label4_Click);
+                EventHandler handler = new(Label4_Click);
                 if (_Label4 is not null) {
-                    _Label4.Click -= value1;
+                    _Label4.Click -= handler;
                 }
 
                 _Label4 = value;
                 if (_Label4 is not null) {
-                    _Label4.Click += value1;
+                    _Label4.Click += handler;
                 }
             }
         }
